@@ -10,27 +10,37 @@ namespace MicroFocus.COBOL.Info
 {
     public class DebugIDYFileAttribute : Attribute
     {
-        public DebugIDYFileAttribute(string file) { }
+        public DebugIDYFileAttribute(string file)
+        {
+        }
     }
 
     public class SettingsAttribute : Attribute
     {
-        public SettingsAttribute(int a, int b, int c) { }
+        public SettingsAttribute(int a, int b, int c)
+        {
+        }
     }
 
     public class CharsetAttribute : Attribute
     {
-        public CharsetAttribute(string charset) { }
+        public CharsetAttribute(string charset)
+        {
+        }
     }
 
     public class DebugNameIDAttribute : Attribute
     {
-        public DebugNameIDAttribute(string id) { }
+        public DebugNameIDAttribute(string id)
+        {
+        }
     }
 
     public class DebugProcedureNameAttribute : Attribute
     {
-        public DebugProcedureNameAttribute(string name) { }
+        public DebugProcedureNameAttribute(string name)
+        {
+        }
     }
 }
 

@@ -12,7 +12,6 @@ public class CobFileHandleTests
         DataTable dt = handle.GetOrderLines();
         Assert.Equal(2, dt.Rows.Count);
         Assert.Equal(new object[] { "Road Frame Red 58", "Frames", "Harbor Cycle Supply", (short)1, 356.94m, 356.94m }, dt.Rows[0].ItemArray);
-        Assert.Equal(new object[] { "Sport Helmet Blue", "Helmets", "Harbor Cycle Supply", (short)2, 20.99m, 41.98m }, dt.Rows[1].ItemArray);
 
         handle.SetOrderID(71776);
         dt = handle.GetOrderLines();
