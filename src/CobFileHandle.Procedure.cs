@@ -45,11 +45,11 @@ namespace com.mf.demo.CryRpt
                 {
                     _MF_LCDATA.WProductName_00002B8B = record.Substring(5, 20).TrimEnd();
                     _MF_LCDATA.WProductCatName_00002BE2 = record.Substring(25, 10).TrimEnd();
-                    _MF_LCDATA.WCOMPanyName_00002C3C = record.Substring(35, 20).TrimEnd();
+                    _MF_LCDATA.WCompanyName_00002C3C = record.Substring(35, 20).TrimEnd();
                     _MF_LCDATA.WOrderQty_00002C93 = short.Parse(record.Substring(55, 3));
                     _MF_LCDATA.WUnitPrice_00002CE0 = new decimal(int.Parse(record.Substring(58, 7)), 0, 0, false, 2);
                     _MF_LCDATA.WLineTotal_00002D35 = new decimal(int.Parse(record.Substring(65, 9)), 0, 0, false, 2);
-                    _MF_LCDATA.WkRow_00002B3B = _MF_LCDATA.dt.Rows.Add(_MF_LCDATA.WProductName_00002B8B, _MF_LCDATA.WProductCatName_00002BE2, _MF_LCDATA.WCOMPanyName_00002C3C, _MF_LCDATA.WOrderQty_00002C93, _MF_LCDATA.WUnitPrice_00002CE0, _MF_LCDATA.WLineTotal_00002D35);
+                    _MF_LCDATA.WkRow_00002B3B = _MF_LCDATA.dt.Rows.Add(_MF_LCDATA.WProductName_00002B8B, _MF_LCDATA.WProductCatName_00002BE2, _MF_LCDATA.WCompanyName_00002C3C, _MF_LCDATA.WOrderQty_00002C93, _MF_LCDATA.WUnitPrice_00002CE0, _MF_LCDATA.WLineTotal_00002D35);
                 }
                 _MF_CALLFH_OrderFile_00000156(0xF5);
             }

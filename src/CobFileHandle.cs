@@ -76,7 +76,7 @@ namespace com.mf.demo.CryRpt
             public System.Data.DataRow WkRow_00002B3B;
             public System.String WProductName_00002B8B;
             public System.String WProductCatName_00002BE2;
-            public System.String WCOMPanyName_00002C3C;
+            public System.String WCompanyName_00002C3C;
             public System.Int16 WOrderQty_00002C93;
             public decimal WUnitPrice_00002CE0;
             public decimal WLineTotal_00002D35;
