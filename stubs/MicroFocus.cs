@@ -97,12 +97,12 @@ namespace MicroFocus.COBOL.FileHandler
         public void EXTFH(Reference opcode, Reference fcd)
         {
             byte[] block = fcd.Block;
-            int f = fcd.Offset;
+            int fcdOffset = fcd.Offset;
             string status = "00";
             switch (opcode.Block[opcode.Offset + 1])
             {
                 case 0x00:
-                    reader = new StreamReader(Encoding.ASCII.GetString(block, f + 12, 56).TrimEnd(), Encoding.ASCII);
+                    reader = new StreamReader(Encoding.ASCII.GetString(block, fcdOffset + 12, 56).TrimEnd(), Encoding.ASCII);
                     break;
                 case 0xF5:
                     string line = reader.ReadLine();
@@ -111,14 +111,14 @@ namespace MicroFocus.COBOL.FileHandler
                         status = "10";
                         break;
                     }
-                    int length = BitConverter.ToInt32(block, f + 4);
-                    Encoding.ASCII.GetBytes(line.PadRight(length), 0, length, block, BitConverter.ToInt32(block, f + 8));
+                    int length = BitConverter.ToInt32(block, fcdOffset + 4);
+                    Encoding.ASCII.GetBytes(line.PadRight(length), 0, length, block, BitConverter.ToInt32(block, fcdOffset + 8));
                     break;
                 case 0x80:
                     reader.Dispose();
                     break;
             }
-            Encoding.ASCII.GetBytes(status, 0, 2, block, f);
+            Encoding.ASCII.GetBytes(status, 0, 2, block, fcdOffset);
         }
     }
 }
